@@ -45,8 +45,9 @@ public class MessagesTests
         object message = Activator.CreateInstance(type);
         foreach (var m in Members(type))
         {
-            if (m is PropertyInfo p) p.SetValue(message, Sample(p.PropertyType));
-            else ((FieldInfo)m).SetValue(message, Sample(((FieldInfo)m).FieldType));
+            object value = Sample(TypeOf(m));
+            if (m is PropertyInfo p) p.SetValue(message, value);
+            else ((FieldInfo)m).SetValue(message, value);
         }
         return message;
     }
