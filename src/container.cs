@@ -42,9 +42,7 @@ public class Container
 	
 	public override string ToString()
 	{
-		// Concatenating the array itself prints the array's type name rather than its contents.
-		// This throws when data is null.
-		return name + ": " + data.Length;
+		return (name == null ? "" : string.Join(", ", name)) + ": " + (data == null ? 0 : data.Length);
 	}
 }
 
