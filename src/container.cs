@@ -1,7 +1,6 @@
 using System;
 
 using ProtoBuf;
-using ProtoBuf.Meta;
 
 /// <summary>
 /// A batch of named binary payloads. name, data and orderNumber are parallel arrays, so index i in
